@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using System;
+
+namespace Ellera.Platform.FieldManagement.Models.FieldConfiguration.v2
+{
+    [Serializable]
+    [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
+    [Obsolete("Do not use. Use the version 3 of the field configuration.", false)]
+    public class FileConfiguration: SoftwarePackageVersionBase
+    {
+
+    }
+}
