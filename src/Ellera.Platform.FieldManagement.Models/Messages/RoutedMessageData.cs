@@ -41,12 +41,10 @@ namespace Ellera.Platform.FieldManagement.Models.Messages
         /// <returns>MessageWrapper.</returns>
         public static RoutedMessageData Create<T>(T value, string? commandName = null) where T : class
         {
-            var type = value.GetType();
-
             return new RoutedMessageData
             {
                 CommandName = commandName ?? string.Empty,
-                MessageType = type.AssemblyQualifiedName ?? string.Empty,
+                MessageType = value.GetType().AssemblyQualifiedName ?? string.Empty,
                 Value = JsonConvert.SerializeObject(value)
             };
         }
